@@ -861,7 +861,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                     new PaymentDetail()
                     {
                         EducationCost = educationCosts.Where(ec=>ec.CostName == "Registrasi Ulang" && ec.ClassLevel.ClassLevelId == 12).FirstOrDefault(),
-                        BillAmount = new decimal(2000000),
+                        BillAmount = new decimal(1000000),
                         CostAmount = new decimal(2000000),
                         PaymentAmount = new decimal(1000000),
                         PreviousPaymentAmount = new decimal(1000000)
