@@ -21,15 +21,12 @@ namespace ClassLibrary.Entities.Models
         [Display(Name = "Nama Biaya Pendidikan")]
         public string EducationCostName { get; set; }
 
-        /// <summary>
-        /// All three name fields share one display label.
-        /// </summary>
         [Required]
-        [Display(Name = "Nama Biaya Pendidikan")]
+        [Display(Name = "Tahun Ajaran")]
         public string EducationYearName { get; set; }
 
         [Required]
-        [Display(Name = "Nama Biaya Pendidikan")]
+        [Display(Name = "Nama Tingkat Kelas")]
         public string ClassLevelName { get; set; }
 
         [Required]
