@@ -47,10 +47,11 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 new User
                 {
                     // Security.GetHashString hashes the password before it is stored. The login
-                    // path must apply the same hashing before comparing.
+                    // path must apply the same hashing before comparing. The SPS_ADMINISTRATOR_PASSWORD
+                    // setting replaces the built-in password.
                     Email = "admin@admin.com",
                     Tittle = "IT",
-                    Password = Security.GetHashString("Password123"),
+                    Password = Security.GetHashString(Environment.GetEnvironmentVariable("SPS_ADMINISTRATOR_PASSWORD") ?? "Password123"),
                     Name = "Administrator",
                     MobileNumber = "081",
                     TelephoneExtentionNumber = "021",
@@ -684,8 +685,6 @@ namespace ClassLibrary.Entities.DataAccessLayer
             {
                 new ClassGroup()
                 {
-                    // Several groups in this list repeat the same ClassGroupId value. Whether that
-                    // matters depends on how the key is configured for ClassGroup.
                     ClassGroupId = 7,
                     ClassGroupName = "Kelas VII-A",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 7).FirstOrDefault(),
@@ -710,7 +709,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 7,
+                    ClassGroupId = 10,
                     ClassGroupName = "Kelas VIII--A",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 8).FirstOrDefault(),
                     EducationYear = context.EducationYears.Where(el => el.EducationYearId == 2).FirstOrDefault(),
@@ -718,7 +717,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 8,
+                    ClassGroupId = 11,
                     ClassGroupName = "Kelas VIII-B",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 8).FirstOrDefault(),
                     EducationYear = context.EducationYears.Where(el => el.EducationYearId == 2).FirstOrDefault(),
@@ -726,7 +725,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 9,
+                    ClassGroupId = 12,
                     ClassGroupName = "Kelas VIII-C",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 8).FirstOrDefault(),
                     EducationYear = context.EducationYears.Where(el => el.EducationYearId == 2).FirstOrDefault(),
@@ -734,15 +733,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 9,
-                    ClassGroupName = "Kelas VII-C",
-                    ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 7).FirstOrDefault(),
-                    EducationYear = context.EducationYears.Where(el => el.EducationYearId == 2).FirstOrDefault(),
-                    Enrolments = new List<Enrollment>()
-                },
-                new ClassGroup()
-                {
-                    ClassGroupId = 10,
+                    ClassGroupId = 13,
                     ClassGroupName = "Kelas IX-A",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 9).FirstOrDefault(),
                     EducationYear = context.EducationYears.Where(el => el.EducationYearId == 2).FirstOrDefault(),
@@ -750,7 +741,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 11,
+                    ClassGroupId = 14,
                     ClassGroupName = "Kelas IX-B",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 9).FirstOrDefault(),
                     EducationYear = context.EducationYears.Where(el => el.EducationYearId == 2).FirstOrDefault(),
@@ -758,7 +749,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 12,
+                    ClassGroupId = 15,
                     ClassGroupName = "Kelas IX-C",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 9).FirstOrDefault(),
                     EducationYear = context.EducationYears.Where(el => el.EducationYearId == 2).FirstOrDefault(),
@@ -781,7 +772,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 {
                     // Here the enrolment's end month and year are both taken from MonthFrom and
                     // YearFrom, so its period opens and closes in March 2020.
-                    ClassGroupId = 13,
+                    ClassGroupId = 16,
                     ClassGroupName = "Kelas X-1",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -801,7 +792,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 14,
+                    ClassGroupId = 17,
                     ClassGroupName = "Kelas X-2",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -821,7 +812,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 15,
+                    ClassGroupId = 18,
                     ClassGroupName = "Kelas X-3",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -829,7 +820,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 16,
+                    ClassGroupId = 19,
                     ClassGroupName = "Kelas X-4",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -851,7 +842,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 17,
+                    ClassGroupId = 20,
                     ClassGroupName = "Kelas X-5",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -859,7 +850,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 18,
+                    ClassGroupId = 21,
                     ClassGroupName = "Kelas X-6",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -867,7 +858,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 19,
+                    ClassGroupId = 22,
                     ClassGroupName = "Kelas X-7",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -875,7 +866,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                  new ClassGroup()
                 {
-                    ClassGroupId = 20,
+                    ClassGroupId = 23,
                     ClassGroupName = "Kelas X-8",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -883,7 +874,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                  new ClassGroup()
                 {
-                    ClassGroupId = 21,
+                    ClassGroupId = 24,
                     ClassGroupName = "Kelas X-9",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -891,7 +882,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 22,
+                    ClassGroupId = 25,
                     ClassGroupName = "Kelas X-10",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -909,7 +900,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 {
                     // The first two groups carry full-year enrolments for students 3 and 4.
                     // Student 4 is also the one chosen for the optional level-11 fee below.
-                    ClassGroupId = 23,
+                    ClassGroupId = 26,
                     ClassGroupName = "Kelas XI-IPA-1",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -927,7 +918,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                  new ClassGroup()
                 {
-                    ClassGroupId = 24,
+                    ClassGroupId = 27,
                     ClassGroupName = "Kelas XI-IPA-2",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -945,7 +936,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 25,
+                    ClassGroupId = 28,
                     ClassGroupName = "Kelas XI-IPA-3",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -953,7 +944,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 26,
+                    ClassGroupId = 29,
                     ClassGroupName = "Kelas XI-IPA-4",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -961,7 +952,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 27,
+                    ClassGroupId = 30,
                     ClassGroupName = "Kelas XI-IPS-1",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -969,7 +960,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 28,
+                    ClassGroupId = 31,
                     ClassGroupName = "Kelas XI-IPS-2",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -977,7 +968,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 29,
+                    ClassGroupId = 32,
                     ClassGroupName = "Kelas XI-IPS-3",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -985,7 +976,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 30,
+                    ClassGroupId = 33,
                     ClassGroupName = "Kelas XI-IPS-4",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -993,7 +984,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 31,
+                    ClassGroupId = 34,
                     ClassGroupName = "Kelas XI-BHS-1",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1001,7 +992,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 32,
+                    ClassGroupId = 35,
                     ClassGroupName = "Kelas XI-BHS-2",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1020,7 +1011,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 {
                     // Students 5 and 6 enrolled here are the same students chosen for the optional
                     // level-12 fee below.
-                    ClassGroupId = 33,
+                    ClassGroupId = 36,
                     ClassGroupName = "Kelas XII-IPA-1",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1048,7 +1039,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 34,
+                    ClassGroupId = 37,
                     ClassGroupName = "Kelas XII-IPA-2",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1084,7 +1075,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 35,
+                    ClassGroupId = 38,
                     ClassGroupName = "Kelas XII-IPA-3",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1092,7 +1083,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 36,
+                    ClassGroupId = 39,
                     ClassGroupName = "Kelas XII-IPA-4",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1100,7 +1091,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 37,
+                    ClassGroupId = 40,
                     ClassGroupName = "Kelas XII-IPS-1",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1108,7 +1099,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 38,
+                    ClassGroupId = 41,
                     ClassGroupName = "Kelas XII-IPS-2",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1116,7 +1107,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 39,
+                    ClassGroupId = 42,
                     ClassGroupName = "Kelas XII-IPS-3",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1124,7 +1115,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 40,
+                    ClassGroupId = 43,
                     ClassGroupName = "Kelas XII-IPS-4",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1132,7 +1123,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 41,
+                    ClassGroupId = 44,
                     ClassGroupName = "Kelas XII-BHS-1",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -1140,7 +1131,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 },
                 new ClassGroup()
                 {
-                    ClassGroupId = 42,
+                    ClassGroupId = 45,
                     ClassGroupName = "Kelas XII-BHS-2",
                     ClassLevel = context.ClassLevels.Where(cl => cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,

@@ -42,7 +42,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                 {
                     Email = "admin@admin.com",
                     Tittle = @"IT",
-                    Password = Security.GetHashString("Password123"),
+                    Password = Security.GetHashString(Environment.GetEnvironmentVariable("SPS_ADMINISTRATOR_PASSWORD") ?? "Password123"),
                     Name = "Administrator",
                     MobileNumber = "081",
                     TelephoneExtentionNumber = "021",
@@ -349,37 +349,32 @@ namespace ClassLibrary.Entities.DataAccessLayer
                                 ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 7).FirstOrDefault(), 
                                 EducationYear =  context.EducationYears.Where(el=>el.EducationYearId == 2).FirstOrDefault(),
                                     Enrolments = new List<Enrollment>()},
-                new ClassGroup{ClassGroupId = 7, 
+                new ClassGroup{ClassGroupId = 10, 
                                 ClassGroupName = "Kelas VIII--A",
                                 ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 8).FirstOrDefault(), 
                                 EducationYear =  context.EducationYears.Where(el=>el.EducationYearId == 2).FirstOrDefault(),
                                     Enrolments = new List<Enrollment>()},
-                new ClassGroup{ClassGroupId = 8, 
+                new ClassGroup{ClassGroupId = 11, 
                                 ClassGroupName = "Kelas VIII-B",
                                 ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 8).FirstOrDefault(), 
                                 EducationYear =  context.EducationYears.Where(el=>el.EducationYearId == 2).FirstOrDefault(),
                                     Enrolments = new List<Enrollment>()},
-                new ClassGroup{ClassGroupId = 9, 
+                new ClassGroup{ClassGroupId = 12, 
                                 ClassGroupName = "Kelas VIII-C",
                                 ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 8).FirstOrDefault(), 
                                 EducationYear =  context.EducationYears.Where(el=>el.EducationYearId == 2).FirstOrDefault(),
                                     Enrolments = new List<Enrollment>()},
-                new ClassGroup{ClassGroupId = 9, 
-                                ClassGroupName = "Kelas VII-C",
-                                ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 7).FirstOrDefault(), 
-                                EducationYear =  context.EducationYears.Where(el=>el.EducationYearId == 2).FirstOrDefault(),
-                                    Enrolments = new List<Enrollment>()},
-                new ClassGroup{ClassGroupId = 10, 
+                new ClassGroup{ClassGroupId = 13, 
                                 ClassGroupName = "Kelas IX-A",
                                 ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 9).FirstOrDefault(), 
                                 EducationYear =  context.EducationYears.Where(el=>el.EducationYearId == 2).FirstOrDefault(),
                                     Enrolments = new List<Enrollment>()},
-                new ClassGroup{ClassGroupId = 11, 
+                new ClassGroup{ClassGroupId = 14, 
                                 ClassGroupName = "Kelas IX-B",
                                 ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 9).FirstOrDefault(), 
                                 EducationYear =  context.EducationYears.Where(el=>el.EducationYearId == 2).FirstOrDefault(),
                                     Enrolments = new List<Enrollment>()},
-                new ClassGroup{ClassGroupId = 12, 
+                new ClassGroup{ClassGroupId = 15, 
                                 ClassGroupName = "Kelas IX-C",
                                 ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 9).FirstOrDefault(), 
                                 EducationYear =  context.EducationYears.Where(el=>el.EducationYearId == 2).FirstOrDefault(),
@@ -395,7 +390,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
             var educationYear = context.EducationYears.Where(el => el.EducationYearId == 3).FirstOrDefault();
             classGroups = new List<ClassGroup>()
             {
-                new ClassGroup{ClassGroupId = 13,
+                new ClassGroup{ClassGroupId = 16,
                     ClassGroupName = "Kelas X-1",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -411,7 +406,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                         },
                     }
                 },
-                new ClassGroup{ClassGroupId = 14,
+                new ClassGroup{ClassGroupId = 17,
                     ClassGroupName = "Kelas X-2",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -427,13 +422,13 @@ namespace ClassLibrary.Entities.DataAccessLayer
                         },
                     }
                 },
-                new ClassGroup{ClassGroupId = 15,
+                new ClassGroup{ClassGroupId = 18,
                     ClassGroupName = "Kelas X-3",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 16,
+                new ClassGroup{ClassGroupId = 19,
                     ClassGroupName = "Kelas X-4",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -450,51 +445,51 @@ namespace ClassLibrary.Entities.DataAccessLayer
                         },
                     }
                 },
-                new ClassGroup{ClassGroupId = 17,
+                new ClassGroup{ClassGroupId = 20,
                     ClassGroupName = "Kelas X-5",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 18,
+                new ClassGroup{ClassGroupId = 21,
                     ClassGroupName = "Kelas X-6",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 19,
+                new ClassGroup{ClassGroupId = 22,
                     ClassGroupName = "Kelas X-7",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 20,
+                new ClassGroup{ClassGroupId = 23,
                     ClassGroupName = "Kelas X-8",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 21,
+                new ClassGroup{ClassGroupId = 24,
                     ClassGroupName = "Kelas X-9",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 22,
+                new ClassGroup{ClassGroupId = 25,
                     ClassGroupName = "Kelas X-10",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 10).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
             };
-            // Grade X groups 13 to 22 are saved before grade XI, keeping each batch's lookups
+            // Grade X groups 16 to 25 are saved before grade XI, keeping each batch's lookups
             // independent of unsaved entities.
             classGroups.ForEach(s => context.ClassGroups.Add(s));
             context.SaveChanges();
 
             classGroups = new List<ClassGroup>()
             {
-                new ClassGroup{ClassGroupId = 23,
+                new ClassGroup{ClassGroupId = 26,
                     ClassGroupName = "Kelas XI-IPA-1",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -510,7 +505,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                         },
                     }
                 },
-                new ClassGroup{ClassGroupId = 24,
+                new ClassGroup{ClassGroupId = 27,
                     ClassGroupName = "Kelas XI-IPA-2",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -524,49 +519,49 @@ namespace ClassLibrary.Entities.DataAccessLayer
                         },
                     }
                 },
-                new ClassGroup{ClassGroupId = 25,
+                new ClassGroup{ClassGroupId = 28,
                     ClassGroupName = "Kelas XI-IPA-3",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 26,
+                new ClassGroup{ClassGroupId = 29,
                     ClassGroupName = "Kelas XI-IPA-4",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 27,
+                new ClassGroup{ClassGroupId = 30,
                     ClassGroupName = "Kelas XI-IPS-1",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 28,
+                new ClassGroup{ClassGroupId = 31,
                     ClassGroupName = "Kelas XI-IPS-2",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 29,
+                new ClassGroup{ClassGroupId = 32,
                     ClassGroupName = "Kelas XI-IPS-3",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 30,
+                new ClassGroup{ClassGroupId = 33,
                     ClassGroupName = "Kelas XI-IPS-4",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 31,
+                new ClassGroup{ClassGroupId = 34,
                     ClassGroupName = "Kelas XI-BHS-1",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 32,
+                new ClassGroup{ClassGroupId = 35,
                     ClassGroupName = "Kelas XI-BHS-2",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 11).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -579,13 +574,13 @@ namespace ClassLibrary.Entities.DataAccessLayer
 
             classGroups = new List<ClassGroup>()
             {
-                new ClassGroup{ClassGroupId = 33,
+                new ClassGroup{ClassGroupId = 36,
                     ClassGroupName = "Kelas XII-IPA-1",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>(){
                         new Enrollment(){
-                            // Students 5 and 6 share group 33, and students 7 to 9 share group 34.
+                            // Students 5 and 6 share group 36, and students 7 to 9 share group 37.
                             // All of them are in grade XII for the full year, and the payments
                             // below refer to them.
                             EffectiveMonthFrom = educationYear.MonthFrom,
@@ -603,7 +598,7 @@ namespace ClassLibrary.Entities.DataAccessLayer
                         },
                     }
                 },
-                new ClassGroup{ClassGroupId = 34,
+                new ClassGroup{ClassGroupId = 37,
                     ClassGroupName = "Kelas XII-IPA-2",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
@@ -631,49 +626,49 @@ namespace ClassLibrary.Entities.DataAccessLayer
                         },
                     }
                 },
-                new ClassGroup{ClassGroupId = 35,
+                new ClassGroup{ClassGroupId = 38,
                     ClassGroupName = "Kelas XII-IPA-3",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 36,
+                new ClassGroup{ClassGroupId = 39,
                     ClassGroupName = "Kelas XII-IPA-4",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 37,
+                new ClassGroup{ClassGroupId = 40,
                     ClassGroupName = "Kelas XII-IPS-1",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 38,
+                new ClassGroup{ClassGroupId = 41,
                     ClassGroupName = "Kelas XII-IPS-2",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 39,
+                new ClassGroup{ClassGroupId = 42,
                     ClassGroupName = "Kelas XII-IPS-3",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 40,
+                new ClassGroup{ClassGroupId = 43,
                     ClassGroupName = "Kelas XII-IPS-4",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 41,
+                new ClassGroup{ClassGroupId = 44,
                     ClassGroupName = "Kelas XII-BHS-1",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,
                     Enrolments = new List<Enrollment>()
                 },
-                new ClassGroup{ClassGroupId = 42,
+                new ClassGroup{ClassGroupId = 45,
                     ClassGroupName = "Kelas XII-BHS-2",
                     ClassLevel = context.ClassLevels.Where(cl=>cl.ClassLevelId == 12).FirstOrDefault(),
                     EducationYear = educationYear,

@@ -84,7 +84,7 @@ namespace ClassLibrary.Entities.Tests
                 Assert.Equal(2, context.InstitutionBranches.Count());
                 Assert.Equal(3, context.Schools.Count());
                 Assert.Equal(6, context.EducationYears.Count());
-                Assert.Equal(46, context.ClassGroups.Count());
+                Assert.Equal(45, context.ClassGroups.Count());
                 Assert.Equal(10, context.ClassGroups.SelectMany(cg => cg.Enrolments).Count());
                 Assert.Equal(42, context.EducationCosts.Count());
                 Assert.Equal(0, context.Payments.Count());
@@ -99,6 +99,21 @@ namespace ClassLibrary.Entities.Tests
                 Assert.Equal(13, context.Students.Count());
                 Assert.Equal(42, context.EducationCosts.Count());
                 Assert.Equal(1, context.Users.Count());
+            }
+
+            // A deployment's own administrator password replaces the built-in one.
+            UseNewDataDirectory();
+            Environment.SetEnvironmentVariable("SPS_ADMINISTRATOR_PASSWORD", "Rahasia-Sekolah-2026");
+            try
+            {
+                using (DatabaseContext context = OpenDatabase())
+                {
+                    Assert.Equal(Security.GetHashString("Rahasia-Sekolah-2026"), context.Users.Single().Password);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SPS_ADMINISTRATOR_PASSWORD", null);
             }
         }
 
@@ -129,6 +144,10 @@ namespace ClassLibrary.Entities.Tests
             using (DatabaseContext context = OpenDatabase())
             {
                 Assert.Equal(8, context.Payments.Count());
+                // Each class group is stored under the id it is listed with.
+                Assert.Equal(new[] { "Kelas VII-A", "Kelas VII-B", "Kelas VII-C", "Kelas VIII--A" },
+                    context.ClassGroups.Where(cg => cg.ClassGroupId >= 7 && cg.ClassGroupId <= 10).OrderBy(cg => cg.ClassGroupId).Select(cg => cg.ClassGroupName).ToArray());
+                Assert.Equal("Kelas X-1", context.ClassGroups.Find(16).ClassGroupName);
                 var instalments = context.Payments.Where(p => p.Student.Name == "Adi").SelectMany(p => p.PaymentDetails).ToList();
                 Assert.Equal(4, instalments.Count);
                 Assert.Equal(2000000m, instalments.Sum(pd => pd.PaymentAmount));
