@@ -23,11 +23,11 @@ namespace ClassLibrary.Entities.DataAccessLayer
             var applicationModules = new List<ApplicationModule>();
             // Creates one module per ModuleEnum member, so adding an enum member adds a module
             // here with no other change.
-            foreach (ModuleEnum enm in Enum.GetValues(typeof(ModuleEnum)))
+            foreach (ModuleEnum module in Enum.GetValues(typeof(ModuleEnum)))
             {
                 applicationModules.Add(new ApplicationModule
                 {
-                    Module = enm
+                    Module = module
                 });
             }
 
